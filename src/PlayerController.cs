@@ -16,9 +16,7 @@ public partial class PlayerController : MonoBehaviour {
 		//Get Keyboard Input
 		GetKeyInput();
 
-		// With no input, velocity is left unchanged rather than being set to zero.
-		if (isMoving)
-			MoveRigidbody();
+		MoveRigidbody();
 
 		//Set Animator
 		GetComponent<Animator>().SetBool("Moving", isMoving);

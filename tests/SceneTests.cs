@@ -36,10 +36,12 @@ public class SceneTests {
 	[InlineData(-1, -1, 135)]
 	[InlineData(0, 1, 0)]
 	[InlineData(0, -1, 180)]
-	public void AxesSetVelocityHeadingAndMoving(float h, float v, float heading)
+	public void AxesSetVelocityHeadingAndMovingUntilReleased(float h, float v, float heading)
 	{
 		Frame(h, v);
 		Assert.Equal((h * 5, v * 5, heading, true), (body.velocity.x, body.velocity.y, body.rotation, animator.GetBool("Moving")));
+		Frame(0, 0);
+		Assert.Equal((0f, 0f, heading, false), (body.velocity.x, body.velocity.y, body.rotation, animator.GetBool("Moving")));
 	}
 
 	[Fact]
