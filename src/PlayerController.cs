@@ -44,9 +44,7 @@ public partial class PlayerController : MonoBehaviour {
 	//Gets Keyboard Input
 	void GetKeyInput()
 	{
-		// GetKey is true on every held frame, so holding E drops a new pole each frame at the
-		// player's spot.
-		if(Input.GetKey(KeyCode.E) && CanPlace())
+		if(Input.GetKeyDown(KeyCode.E) && CanPlace())
 		{
 			// Requires at least one entry in buildings, or indexing throws.
 			Instantiate(buildings[0], new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);

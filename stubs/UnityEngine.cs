@@ -29,10 +29,10 @@ public enum KeyCode { E }
 public static class Input {
 	//Set by the host for each frame
 	public static Dictionary<string, float> axes = new();
-	static KeyCode[] held = {};
-	public static void Hold(params KeyCode[] keys) { held = keys; }
+	static KeyCode[] held = {}, heldBefore = {};
+	public static void Hold(params KeyCode[] keys) { heldBefore = held; held = keys; }
 	public static float GetAxis(string axisName) => axes.GetValueOrDefault(axisName);
-	public static bool GetKey(KeyCode key) => held.Contains(key);
+	public static bool GetKeyDown(KeyCode key) => held.Contains(key) && !heldBefore.Contains(key);
 }
 
 public static class Time { public static float deltaTime; }

@@ -52,11 +52,15 @@ public class SceneTests {
 	}
 
 	[Fact]
-	public void PressingEPlacesAPoleAtThePlayer()
+	public void EachPressOfEPlacesOnePoleAtThePlayer()
 	{
 		player.transform.position = new Vector3(1, 2, 0);
 		Frame(0, 0, KeyCode.E);
-		Assert.Equal(new Vector3(1, 2, 0), Assert.Single(GameObject.scene).transform.position);
+		Frame(0, 0, KeyCode.E);
+		Frame(0, 0);
+		Frame(0, 0, KeyCode.E);
+		Assert.Equal(2, GameObject.scene.Count);
+		Assert.All(GameObject.scene, pole => Assert.Equal(new Vector3(1, 2, 0), pole.transform.position));
 	}
 
 	[Fact]
