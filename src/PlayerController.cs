@@ -47,7 +47,7 @@ public partial class PlayerController : MonoBehaviour {
 		if(Input.GetKeyDown(KeyCode.E) && CanPlace())
 		{
 			// Requires at least one entry in buildings, or indexing throws.
-			Instantiate(buildings[0], new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
+			Instantiate(buildings[0], transform.position, Quaternion.identity);
 			Debug.Log("Place Power Pole");
 		}
 	}
